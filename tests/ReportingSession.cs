@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using combit.ListLabel25;
 using Reporting;
 
 namespace Selmetra.Tests
@@ -103,23 +103,17 @@ namespace Selmetra.Tests
         /// </summary>
         public static string[] PageTexts(string file)
         {
-            using (var zip = ZipFile.OpenRead(file))
+            using (var preview = new PreviewFile(file))
             {
-                return Enumerable.Range(1, zip.Entries.Count / 2)
-                    .Select(n => new StreamReader(zip.GetEntry(n + ".txt").Open()).ReadToEnd()).ToArray();
+                return preview.Pages.Select(page => page.Item2).ToArray();
             }
         }
 
         public static Bitmap[] PageImages(string file)
         {
-            using (var zip = ZipFile.OpenRead(file))
+            using (var preview = new PreviewFile(file))
             {
-                return Enumerable.Range(1, zip.Entries.Count / 2).Select(n =>
-                {
-                    var image = new MemoryStream();
-                    zip.GetEntry(n + ".png").Open().CopyTo(image);
-                    return new Bitmap(image);
-                }).ToArray();
+                return preview.Pages.Select(page => new Bitmap(new MemoryStream(page.Item1))).ToArray();
             }
         }
 

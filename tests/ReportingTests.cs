@@ -16,14 +16,6 @@ namespace Selmetra.Tests
     /// </summary>
     public class ReportingTests
     {
-        private static int PageCount(string file)
-        {
-            using (var preview = new PreviewFile(file))
-            {
-                return preview.Count;
-            }
-        }
-
         [Fact]
         public void LoadingATypeWithItsOwnMethodPrintsEveryPartTwiceWithTheTotals()
         {
@@ -115,14 +107,14 @@ namespace Selmetra.Tests
                 dms.Open("DCM2");
 
                 Assert.Equal("Comments (2 page(s))", dms.Items.Last());
-                Assert.Equal(6, PageCount(dms.LL("DCM2_data.ll")));
+                Assert.Equal(6, ReportingSession.PageTexts(dms.LL("DCM2_data.ll")).Length);
             }
             using (var dms = new ReportingSession())
             {
                 dms.Open("DCM2", 10008);
 
                 Assert.Equal(new[] { "All pages", "Page 1 (1page(s))", "Page 2 (1 page(s))", "Page 3 (0 page(s))" }, dms.Items);
-                Assert.Equal(2, PageCount(dms.LL("DCM2_data.ll")));
+                Assert.Equal(2, ReportingSession.PageTexts(dms.LL("DCM2_data.ll")).Length);
             }
         }
 
@@ -235,7 +227,7 @@ namespace Selmetra.Tests
 
                 dms.Go(0, 0);
                 Assert.Equal("Observations (1 page(s))", dms.Items[5]);
-                Assert.Equal(7, PageCount(dms.LL("DPN1_data.ll")));
+                Assert.Equal(7, ReportingSession.PageTexts(dms.LL("DPN1_data.ll")).Length);
             }
         }
 

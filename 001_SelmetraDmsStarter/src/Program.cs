@@ -38,10 +38,11 @@ namespace Selmetra.Dms.Starter
             }
 
             Tracer.AddLine($"Found {office}");
-            var frontEnd = Directory.GetFiles(CurrentExe.GetExeDirectoryPath(), "*.mde").FirstOrDefault();
+            var folder = CurrentExe.GetExeDirectoryPath();
+            var frontEnd = Directory.GetFiles(folder, "*.mde").FirstOrDefault();
             if (frontEnd == null)
             {
-                Tracer.AddLine($"No .mde front-end found in {CurrentExe.GetExeDirectoryPath()}, nothing started");
+                Tracer.AddLine($"No .mde front-end found in {folder}, nothing started");
                 return 1;
             }
 
