@@ -139,19 +139,21 @@ namespace Selmetra.Tests
         [Fact]
         public void SetWritesTheStarterFolderAndResetRemovesOnlyItsOwnKey()
         {
-            var root = Create(Registry.CurrentUser, @"Software\Microsoft\Office\75.0" + TrustedLocations);
-            root.CreateSubKey("LocationOther").SetValue("Path", "/other");
+            var path = @"Software\Microsoft\Office\75.0" + TrustedLocations;
+            Create(Registry.CurrentUser, path).CreateSubKey("LocationOther").SetValue("Path", "/other");
             var location = new MsAccessTrustedLocation(Office("75.0", Architecture.Bit64));
 
             location.Set();
 
+            // Mono lets go of every handle on a key once one of them is closed, as Set and Reset do.
+            var root = Registry.CurrentUser.OpenSubKey(path);
             var own = root.GetSubKeyNames().Single(n => n.StartsWith("LocationSelmetra", StringComparison.OrdinalIgnoreCase));
             Assert.Equal(CurrentExe.GetExeDirectoryPath(), root.OpenSubKey(own).GetValue("Path"));
             Assert.Equal("Path to SELMETRA DMS", root.OpenSubKey(own).GetValue("Description"));
 
             location.Reset();
 
-            Assert.Equal(new[] { "LocationOther" }, root.GetSubKeyNames(), StringComparer.OrdinalIgnoreCase);
+            Assert.Equal(new[] { "LocationOther" }, Registry.CurrentUser.OpenSubKey(path).GetSubKeyNames(), StringComparer.OrdinalIgnoreCase);
         }
 
         [Fact]

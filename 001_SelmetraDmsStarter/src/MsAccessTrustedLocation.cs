@@ -37,17 +37,18 @@ namespace Selmetra.Dms.Starter
                 {
                     // CreateSubKey opens the key if it already exists, so calling Set twice
                     // rewrites the same entry.
-                    var key = root.CreateSubKey(keyName);
-
-                    if (key == null)
+                    using (var key = root.CreateSubKey(keyName))
                     {
-                        Tracer.AddLine($"Failed to create Trusted Location key {keyName} in {root}");
-                    }
-                    else
-                    {
-                        key.SetValue("Path", CurrentExe.GetExeDirectoryPath());
-                        key.SetValue("Description", "Path to SELMETRA DMS");
-                        Tracer.AddLine($"Trusted Location key {keyName} in {root} set");
+                        if (key == null)
+                        {
+                            Tracer.AddLine($"Failed to create Trusted Location key {keyName} in {root}");
+                        }
+                        else
+                        {
+                            key.SetValue("Path", CurrentExe.GetExeDirectoryPath());
+                            key.SetValue("Description", "Path to SELMETRA DMS");
+                            Tracer.AddLine($"Trusted Location key {keyName} in {root} set");
+                        }
                     }
                 }
                 catch (Exception e)
@@ -55,6 +56,7 @@ namespace Selmetra.Dms.Starter
                     Tracer.AddLine($"Failed to set Trusted Locations {keyName} in {root}");
                     Tracer.AddLine(e.ToString());
                 }
+                root.Dispose();
             }
         }
 
@@ -68,6 +70,7 @@ namespace Selmetra.Dms.Starter
             {
                 Tracer.AddLine($"Trusted Location key {keyName} in {root} reset");
                 root.DeleteSubKeyTree(keyName, false);
+                root.Dispose();
             }
         }
 
@@ -141,7 +144,7 @@ namespace Selmetra.Dms.Starter
                 try
                 {
                     Tracer.AddLine("No Trusted Locations key found. Create the default one.");
-                    Registry.CurrentUser.CreateSubKey(GetDefaultRootPath());
+                    Registry.CurrentUser.CreateSubKey(GetDefaultRootPath())?.Dispose();
                     AddKey(GetDefaultRoot());
                 }
                 catch (Exception e)
