@@ -64,6 +64,19 @@ namespace Selmetra.Tests
         }
 
         [Fact]
+        public void TheEasyListTypePrintsItsTwoPartsThroughTheGenericPartLoop()
+        {
+            using (var dms = new ReportingSession())
+            {
+                dms.Open("ListLabelEasy");
+
+                Assert.Empty(dms.Messages);
+                Assert.Equal(new[] { "All pages", "Page 1 (1page(s))", "Page 2 (2 page(s))" }, dms.Items);
+                Assert.Equal(3, ReportingSession.PageTexts(dms.LL("ListLabelEasy_data.ll")).Length);
+            }
+        }
+
+        [Fact]
         public void EveryPageGetsThePageVariablesAndIetPir2012TheA7Fields()
         {
             using (var dms = new ReportingSession())
@@ -149,6 +162,10 @@ namespace Selmetra.Tests
                 preview.Controls.OfType<ToolStrip>().Single().Items[6].PerformClick();
                 Assert.False(preview.Visible);
                 Assert.Equal("", preview.FileName);
+
+                dms.Go(0, 5);
+                Assert.True(preview.Visible);
+                Assert.EndsWith("LL\\DPN1_data_5.ll", preview.FileName);
             }
         }
 

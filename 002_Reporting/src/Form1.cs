@@ -135,69 +135,75 @@ namespace Reporting
 			// CreateDataSet is called outside the try in MyFormLoad, so these exceptions are not
 			// caught by its message box.
 			conn.Open();
-			string tableName, selectString;
+			try
+			{
+				string tableName, selectString;
             
-			//Get record from CertNic table and store them in the dataset
-			tableName = "CertNic"; 
-			selectString = "SELECT * FROM [0100U_CertNic] WHERE PID = " + pruefungID;
-			// The lines after this read Rows[0], so the id must have at least one CertNic row, or
-			// an IndexOutOfRangeException follows. A6 and A7 are split on tab characters. When a
-			// column is DBNull, its array is left as it was, which is null on the first run.
-			dataAdapterFill(ds, conn, selectString, tableName);
+				//Get record from CertNic table and store them in the dataset
+				tableName = "CertNic"; 
+				selectString = "SELECT * FROM [0100U_CertNic] WHERE PID = " + pruefungID;
+				// The lines after this read Rows[0], so the id must have at least one CertNic row, or
+				// an IndexOutOfRangeException follows. A6 and A7 are split on tab characters. When a
+				// column is DBNull, its array is left as it was, which is null on the first run.
+				dataAdapterFill(ds, conn, selectString, tableName);
 
-			//Place all comments prior to A6 in an array called Certnica6
-			if (ds.Tables["CertNic"].Rows[0]["A6"] != System.DBNull.Value)
-				CertNicA6 = ((string) ds.Tables["CertNic"].Rows[0]["A6"]).Split('\x0009');
+				//Place all comments prior to A6 in an array called Certnica6
+				if (ds.Tables["CertNic"].Rows[0]["A6"] != System.DBNull.Value)
+					CertNicA6 = ((string) ds.Tables["CertNic"].Rows[0]["A6"]).Split('\x0009');
 
-			//Place all comments prior to A7 in an array called Certnica7
-			if (ds.Tables["CertNic"].Rows[0]["A7"] != System.DBNull.Value)
-				CertNicA7 = ((string) ds.Tables["CertNic"].Rows[0]["A7"]).Split('\x0009');
+				//Place all comments prior to A7 in an array called Certnica7
+				if (ds.Tables["CertNic"].Rows[0]["A7"] != System.DBNull.Value)
+					CertNicA7 = ((string) ds.Tables["CertNic"].Rows[0]["A7"]).Split('\x0009');
 
-			//Fill data in CertNicExt table
-			tableName = "CertNicExt";
-			selectString = "SELECT  " +
-				"[0100U_CertNic_Extension].*, " +
-				"[0100_Prüfung].Datum, " +
-				"[0100_Prüfung].ProtokollNr,  " +
-				"[0100_Prüfung].PrüfungID " +
-				"FROM [0100U_CertNic_Extension] " +
-				"INNER JOIN [0100_Prüfung] " +
-				"ON [0100U_CertNic_Extension].PID = [0100_Prüfung].PrüfungID " +
-				"WHERE PID = " + pruefungID;
+				//Fill data in CertNicExt table
+				tableName = "CertNicExt";
+				selectString = "SELECT  " +
+					"[0100U_CertNic_Extension].*, " +
+					"[0100_Prüfung].Datum, " +
+					"[0100_Prüfung].ProtokollNr,  " +
+					"[0100_Prüfung].PrüfungID " +
+					"FROM [0100U_CertNic_Extension] " +
+					"INNER JOIN [0100_Prüfung] " +
+					"ON [0100U_CertNic_Extension].PID = [0100_Prüfung].PrüfungID " +
+					"WHERE PID = " + pruefungID;
 
-			dataAdapterFill(ds, conn, selectString, tableName);
+				dataAdapterFill(ds, conn, selectString, tableName);
 
-			//Fill data in Observation table
-			tableName = "Observation";
-			// Observations are read in the order of their row column, and the layouts receive them
-			// in that order.
-			selectString = @"SELECT * FROM [0100U_Observation] WHERE PID = " + pruefungID + " ORDER BY row";
-			dataAdapterFill(ds, conn, selectString, tableName);
+				//Fill data in Observation table
+				tableName = "Observation";
+				// Observations are read in the order of their row column, and the layouts receive them
+				// in that order.
+				selectString = @"SELECT * FROM [0100U_Observation] WHERE PID = " + pruefungID + " ORDER BY row";
+				dataAdapterFill(ds, conn, selectString, tableName);
 
-			//Fill data in Verteiler table
-			tableName = "Verteiler";
-			// The CertNic columns M1–M28, L1–L10, CodeTW and CertNumber are repeated on every
-			// board row, so each board row carries them.
-			selectString = @"SELECT [0100U_CertNic].CodeTW,M1,M2,M3,M4,M5,M6,M7,M8,M9,M10,M11,M12,M13,M14,M15,M16,M17,M18,M19,M20,M21,M22,M23,M24,M25,M26,M27,M28,L1,L2,L3,L4,L5,L6,L7,L8,L9,L10,[0100U_CertNic].CertNumber,[0100_Verteiler].* FROM [0100U_CertNic] INNER JOIN [0100_Verteiler] ON [0100U_CertNic].PID = [0100_Verteiler].PrüfungID WHERE ((([0100U_CertNic].PID)=" + pruefungID + "));";
-			dataAdapterFill(ds, conn, selectString, tableName);
+				//Fill data in Verteiler table
+				tableName = "Verteiler";
+				// The CertNic columns M1–M28, L1–L10, CodeTW and CertNumber are repeated on every
+				// board row, so each board row carries them.
+				selectString = @"SELECT [0100U_CertNic].CodeTW,M1,M2,M3,M4,M5,M6,M7,M8,M9,M10,M11,M12,M13,M14,M15,M16,M17,M18,M19,M20,M21,M22,M23,M24,M25,M26,M27,M28,L1,L2,L3,L4,L5,L6,L7,L8,L9,L10,[0100U_CertNic].CertNumber,[0100_Verteiler].* FROM [0100U_CertNic] INNER JOIN [0100_Verteiler] ON [0100U_CertNic].PID = [0100_Verteiler].PrüfungID WHERE ((([0100U_CertNic].PID)=" + pruefungID + "));";
+				dataAdapterFill(ds, conn, selectString, tableName);
 			
-			//Fill data in Stromkreis  table
-			tableName = "Stromkreis";
-			// Both joins are inner joins. A circuit with no Messung row is left out, and a circuit
-			// with several Messung rows appears once per measurement.
-			selectString = @"SELECT [0100_Stromkreis].*, [0100_Messung].* FROM [0100_Verteiler] INNER JOIN ([0100_Stromkreis] INNER JOIN [0100_Messung] ON [0100_Stromkreis].StromkreisID = [0100_Messung].StromkreisID) ON [0100_Verteiler].VerteilerID = [0100_Stromkreis].VerteilerID WHERE ((([0100_Verteiler].PrüfungID)=" + pruefungID + "));";
-			dataAdapterFill(ds, conn, selectString, tableName);
+				//Fill data in Stromkreis  table
+				tableName = "Stromkreis";
+				// Both joins are inner joins. A circuit with no Messung row is left out, and a circuit
+				// with several Messung rows appears once per measurement.
+				selectString = @"SELECT [0100_Stromkreis].*, [0100_Messung].* FROM [0100_Verteiler] INNER JOIN ([0100_Stromkreis] INNER JOIN [0100_Messung] ON [0100_Stromkreis].StromkreisID = [0100_Messung].StromkreisID) ON [0100_Verteiler].VerteilerID = [0100_Stromkreis].VerteilerID WHERE ((([0100_Verteiler].PrüfungID)=" + pruefungID + "));";
+				dataAdapterFill(ds, conn, selectString, tableName);
 			
-			//later to link the child DataTables:
-			ds.Relations.Add (new DataRelation("CertNic2Verteiler", ds.Tables["CertNic"].Columns["PID"], ds.Tables["Verteiler"].Columns["PrüfungID"] )); 
-			// Each relation creates constraints by default. The parent column must be unique, and
-			// every child value must have a parent row. Duplicate VerteilerIDs, or Verteiler rows
-			// without a matching CertNicExt row, make Relations.Add throw.
-			ds.Relations.Add (new DataRelation("Verteiler2Stromkreis", ds.Tables["Verteiler"].Columns["VerteilerID"], ds.Tables["Stromkreis"].Columns["VerteilerID"] )); 
-			ds.Relations.Add (new DataRelation("CertNic2Observation", ds.Tables["CertNic"].Columns["PID"], ds.Tables["Observation"].Columns["PID"] )); 
-			ds.Relations.Add (new DataRelation("CertNicExt2Verteiler", ds.Tables["CertNicExt"].Columns["PID"], ds.Tables["Verteiler"].Columns["PrüfungID"] )); 
+				//later to link the child DataTables:
+				ds.Relations.Add (new DataRelation("CertNic2Verteiler", ds.Tables["CertNic"].Columns["PID"], ds.Tables["Verteiler"].Columns["PrüfungID"] )); 
+				// Each relation creates constraints by default. The parent column must be unique, and
+				// every child value must have a parent row. Duplicate VerteilerIDs, or Verteiler rows
+				// without a matching CertNicExt row, make Relations.Add throw.
+				ds.Relations.Add (new DataRelation("Verteiler2Stromkreis", ds.Tables["Verteiler"].Columns["VerteilerID"], ds.Tables["Stromkreis"].Columns["VerteilerID"] )); 
+				ds.Relations.Add (new DataRelation("CertNic2Observation", ds.Tables["CertNic"].Columns["PID"], ds.Tables["Observation"].Columns["PID"] )); 
+				ds.Relations.Add (new DataRelation("CertNicExt2Verteiler", ds.Tables["CertNicExt"].Columns["PID"], ds.Tables["Verteiler"].Columns["PrüfungID"] )); 
             
-			conn.Close();
+			}
+			finally
+			{
+				conn.Close();
+			}
         }
 
 		/// <summary>
@@ -387,8 +393,8 @@ namespace Reporting
 				LL.AutoShowPrintOptions = false;
 
 				listLabelPreviewControl1.Hide();
-				// This replaces the ReleaseFile close mode set in InitializeComponent.
-				listLabelPreviewControl1.CloseMode = combit.ListLabel25.LlPreviewControlCloseMode.DeleteFile;
+				// The control only lets go of the shown file, so a part can be shown or printed again.
+				listLabelPreviewControl1.CloseMode = combit.ListLabel25.LlPreviewControlCloseMode.ReleaseFile;
 
 				//Clean Directory starts
 				CleanDirectoryLL();
@@ -691,6 +697,8 @@ namespace Reporting
 
 				case "IMM2_all":
 				case "IMM2_data":
+				case "ListLabelEasy_all":
+				case "ListLabelEasy_data":
 				case "NicMinor2012_all":
 				case "NicMinor2012_data":
 					return "CertNic";
@@ -745,7 +753,8 @@ namespace Reporting
 			{
 				// The text is drawn before the page content, so the report paints over it.
 				if (this.mdeMode == "Demo" || this.mdeMode == "DemoDesign")
-					e.Graphics.DrawString("DEMO-VERSION!", new Font("Arial", 100), new SolidBrush(Color.LightGray),500,800);
+					using (Font demoFont = new Font("Arial", 100))
+						e.Graphics.DrawString("DEMO-VERSION!", demoFont, Brushes.LightGray,500,800);
 
 			}
 

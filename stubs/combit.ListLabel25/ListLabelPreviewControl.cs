@@ -98,13 +98,18 @@ namespace combit.ListLabel25
 		}
 
 		/// <summary>
-		/// The preview file shown from its first page; "" shows none.
+		/// The preview file shown from its first page; "" shows none. The file let go of is deleted
+		/// when CloseMode is DeleteFile.
 		/// </summary>
 		public string FileName
 		{
 			get { return fileName; }
 			set
 			{
+				if (file != null && CloseMode == LlPreviewControlCloseMode.DeleteFile)
+				{
+					File.Delete(fileName);
+				}
 				fileName = value ?? "";
 				file = fileName.Length == 0 ? null : new PreviewFile(fileName);
 				CurrentPage = 0;
