@@ -740,7 +740,7 @@ namespace Reporting
 			}
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void okButton_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
@@ -1054,17 +1054,17 @@ namespace Reporting
 			llFile.Dispose();
 
 			//How many comments on last page
-			int Ct6;
+			int partCount;
 			// Part 6 is used only when its check layout runs to more than one page. It is then
 			// included in the count, the reprint, the merge and the list. With a one-page check,
 			// only parts 1–5 are used.
 			if (this.pagesInCheck[6] > 1) 
 			{
-				Ct6 = 6;
+				partCount = 6;
 			} 
 			else 
 			{
-				Ct6 = 5;
+				partCount = 5;
 			}
 
 			//Determine number of pages in the certificate
@@ -1073,7 +1073,7 @@ namespace Reporting
 			//numbering will be included at a later stage, when plain paper is completed
 			this.pagesInPart[0] = 0;
 			this.pagesInPart[6] = 0;
-			for (int i = 1; i <= Ct6; i++) 
+			for (int i = 1; i <= partCount; i++) 
 			{
 				if ((i == 4 && isDs == false) || (i == 5 && isDs == false)) 
 				{
@@ -1090,7 +1090,7 @@ namespace Reporting
 			}
 
 			//Create print for each certificate part    
-			for (int i = 1; i <= Ct6; i++) 
+			for (int i = 1; i <= partCount; i++) 
 			{
 				if ((i == 4 && isDs == false) || (i == 5 && isDs == false)) 
 				{
@@ -1107,7 +1107,7 @@ namespace Reporting
 			//Create one large file from individual .ll - files
 			System.IO.File.Copy(mdeLLPath + mdeReportVorlage + "_" + 1 + ".ll", mdeLLPath + mdeReportVorlage + ".ll",true);
 			combit.ListLabel25.PreviewFile myPreview = new combit.ListLabel25.PreviewFile(this.mdeLLPath + mdeReportVorlage + ".ll",/*createFile=*/false);
-			for (int i = 2; i <= Ct6; i++) 
+			for (int i = 2; i <= partCount; i++) 
 			{
 				if ((i == 4 && isDs == false) || (i == 5 && isDs == false)) 
 				{
@@ -1130,7 +1130,7 @@ namespace Reporting
 			comboSendPage.Items.Add("Page 5" + " (" + pagesInPart[5] + " page(s))");
 			// The comments entry exists only when part 6 was merged, which keeps list index 6
 			// pointing at the file of part 6.
-			if (Ct6 == 6) 
+			if (partCount == 6) 
 			{
 				comboSendPage.Items.Add("Comments" + " (" + pagesInPart[6] + " page(s))");
 			}
@@ -2072,10 +2072,10 @@ namespace Reporting
 			// run is counted or merged. The comparison uses the full path and is case-sensitive.
 			// Subfolders are not touched. If mdeLLPath does not exist, GetFiles throws and the
 			// catch in MyFormLoad shows the message.
-			string VisitCard = mdeLLPath + "null.bin";
+			string nullBinPath = mdeLLPath + "null.bin";
 			foreach (string currentFile in Directory.GetFiles(mdeLLPath))
 			{
-				if(currentFile.Equals(VisitCard) == false)
+				if(currentFile.Equals(nullBinPath) == false)
 				{
 					System.IO.File.Delete(currentFile);
 				}
@@ -2171,7 +2171,7 @@ namespace Reporting
 			this.okButton.TabIndex = 0;
 			this.okButton.Text = "Close";
 			this.okButton.UseVisualStyleBackColor = true;
-			this.okButton.Click += new System.EventHandler(this.button2_Click);
+			this.okButton.Click += new System.EventHandler(this.okButton_Click);
 			// 
 			// PrintOnPlainPaper
 			// 
