@@ -103,8 +103,7 @@ namespace Reporting
 			// DataSet XML writes one element per row, named after its table. An empty Verteiler
 			// table writes no such element, so this is true only when the board query returned at
 			// least one row.
-			string tmpstr = ds.GetXml();
-			return (tmpstr.IndexOf("<Verteiler>") >=0);
+			return (ds.GetXml().IndexOf("<Verteiler>") >=0);
 		}
 
 
@@ -149,11 +148,11 @@ namespace Reporting
 
 				//Place all comments prior to A6 in an array called Certnica6
 				if (ds.Tables["CertNic"].Rows[0]["A6"] != System.DBNull.Value)
-					CertNicA6 = ((string) ds.Tables["CertNic"].Rows[0]["A6"]).Split('\x0009');
+					CertNicA6 = ((string) ds.Tables["CertNic"].Rows[0]["A6"]).Split('\t');
 
 				//Place all comments prior to A7 in an array called Certnica7
 				if (ds.Tables["CertNic"].Rows[0]["A7"] != System.DBNull.Value)
-					CertNicA7 = ((string) ds.Tables["CertNic"].Rows[0]["A7"]).Split('\x0009');
+					CertNicA7 = ((string) ds.Tables["CertNic"].Rows[0]["A7"]).Split('\t');
 
 				//Fill data in CertNicExt table
 				tableName = "CertNicExt";
@@ -348,10 +347,9 @@ namespace Reporting
 		private void MyFormLoad()
 		{
 			//Change language of List and Label application if necessary
-			string mylang = mdeUserLanguage;
 			// Only these four exact values, matched case-sensitively, switch the preview to
 			// German.
-			switch(mylang)
+			switch(mdeUserLanguage)
 			{
 
 				case "German":
