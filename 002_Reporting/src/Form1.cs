@@ -16,7 +16,6 @@ namespace Reporting
 	public class Form1 : System.Windows.Forms.Form
 	{
 
-		//*********************************IMPORTING*******************************************************
 		//Set paths in the program
 		private const string mdePath = @"c:\Selmetra\Selmetra DMS 1.9 professional";
 
@@ -72,7 +71,6 @@ namespace Reporting
 		
 
 
-		//*********************************ORIGINAL***********************************************
 		//This subroutine receives the parameters passed by the calling application.
 		public void setParameters(string sP)
 		{
@@ -107,15 +105,13 @@ namespace Reporting
 		}
 
 
-        //************************************************IMPORTING
 		public Form1()
 		{
 			// Required for Windows Form Designer support
             InitializeComponent();
 
-		}//Importing
+		}
 
-		//****************************NEW********************************************
 		private void CreateDataSet()
 		{
 			//Make an object from dataset
@@ -216,7 +212,6 @@ namespace Reporting
 			adapter.FillSchema(ds, SchemaType.Mapped, tableName);
 			adapter.Fill(ds, tableName);
 		}//dataadapter
-        //****************************NEW********************************************
 		private string GetReportVorlagentext(string basis, bool pp) 
 		{
 			// The suffix picks the template set: "_all" when printing on plain paper, "_data"
@@ -231,7 +226,6 @@ namespace Reporting
 			}
 		}
 
-        //****************************NEW********************************************
 		private void LL_AutoDefineNewPage(object sender, combit.ListLabel25.AutoDefineNewPageEventArgs e)
 		{
 			// Runs for every page of every print, so all variables are set again on each page.
@@ -296,7 +290,6 @@ namespace Reporting
 		}
 
 
-        //****************************NEW********************************************
 		private void listLabelPreviewControl1_ButtonPress(object sender, combit.ListLabel25.ListLabelPreviewControl.ButtonPressEventArgs e)
 		{
 			// Check if the "Exit" button was pressed
@@ -309,7 +302,6 @@ namespace Reporting
 			}
 		}//Event
 
-        //****************************SAME********************************************
 		private void Form1_Load(object sender, System.EventArgs e)
 		{
 			this.Text=mdeApplicationTitle;
@@ -343,7 +335,6 @@ namespace Reporting
 			MyFormLoad();
 		}//Form_Load
 
-        //****************************SAME********************************************
 		private void MyFormLoad()
 		{
 			//Change language of List and Label application if necessary
@@ -636,7 +627,7 @@ namespace Reporting
 			}
 
 			
-		}//OW
+		}
 
 		/// <summary>
 		/// Maps a template name and part number to the table that drives that part. Any name not
@@ -743,7 +734,6 @@ namespace Reporting
 			this.Close();
 		}
 
-		//****************************SAME********************************************
 		private void LL_DrawPage(object sender, combit.ListLabel25.DrawPageEventArgs e)
 		{
 
@@ -756,7 +746,7 @@ namespace Reporting
 
 			}
 
-		}//SAME
+		}
 
 		private void DesignCertificate(int partNumber)
 		{
@@ -989,7 +979,6 @@ namespace Reporting
 			}
 		}//Event
 
-		//****************************SAME********************************************
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			// The selected index is used as the part number. Index 0 means the merged file and
@@ -999,7 +988,7 @@ namespace Reporting
 		}//Event
 
 
-		// ***********************IC M2 month ************************************ORIG
+		// ***********************IC M2 month ************************************
 		private void CreatePreviewFileIC()
 		{
 			mdeReportVorlage = GetReportVorlagentext(mdeReportTyp, PrintOnPlainPaper.Checked);
@@ -1137,7 +1126,7 @@ namespace Reporting
 		}
 
 
-		// ***********************I P M2 Portable F/F Plant Appliance ****************************ORIG
+		// ***********************I P M2 Portable F/F Plant Appliance ****************************
 		private void CreatePreviewFileIP()
 		{
 			mdeReportVorlage = GetReportVorlagentext(mdeReportTyp, PrintOnPlainPaper.Checked);
@@ -1323,7 +1312,7 @@ namespace Reporting
 
 
 
-		// ***********************D CM2 *******************************ORIG
+		// ***********************D CM2 *******************************
 		private void CreatePreviewFileDC()
 		{
 			mdeReportVorlage = GetReportVorlagentext(mdeReportTyp, PrintOnPlainPaper.Checked);
@@ -1455,7 +1444,7 @@ namespace Reporting
 		}
 
 
-		// ***********************IETPIR *******************************ORIG
+		// ***********************IETPIR *******************************
 		private void CreatePreviewFileIETPIR()
 		{
 			mdeReportVorlage = GetReportVorlagentext(mdeReportTyp, PrintOnPlainPaper.Checked);
@@ -1593,7 +1582,7 @@ namespace Reporting
 		}
 
 
-		// ***********************DP N1 0667*******************************ORIG
+		// ***********************DP N1 0667*******************************
 		private void CreatePreviewFileDP()
 		{
 			mdeReportVorlage = GetReportVorlagentext(mdeReportTyp, PrintOnPlainPaper.Checked);
@@ -1754,7 +1743,7 @@ namespace Reporting
 		}
 
 
-		// *********************** IE Periodic 2012 ****************************** ORIGINAL
+		// *********************** IE Periodic 2012 ******************************
 		// 1 reference 2018A
 		private void CreatePreviewFileIETPIR2012()
 		{
@@ -1890,7 +1879,7 @@ namespace Reporting
 		}
 
 
-		// *********************** NIC Periodic 2012 ****************************** ORIGINAL
+		// *********************** NIC Periodic 2012 ******************************
 		private void CreatePreviewFileNicPeriodic2012()
 		{
 			mdeReportVorlage = GetReportVorlagentext(mdeReportTyp, PrintOnPlainPaper.Checked);
