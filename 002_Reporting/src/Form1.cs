@@ -1040,7 +1040,7 @@ namespace Reporting
 
 			llFile.Dispose();
 
-			//How many comments on last page
+			//How many parts, with or without the comments part
 			int partCount;
 			// Part 6 is used only when its check layout runs to more than one page. It is then
 			// included in the count, the reprint, the merge and the list. With a one-page check,
